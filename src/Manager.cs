@@ -10,6 +10,7 @@ namespace ApplicationSettingsManager
     public class Manager
     {
         public const string SettingsFileName = "ApplicationSettings.xml";
+        public const string TableStorageSettingsFileName = "TableStorageSettings.xml";
          
         public Manager()
         {
@@ -17,7 +18,7 @@ namespace ApplicationSettingsManager
             // no merge. A setting missing from the file stays null, or 0 for the instance limits,
             // and the subscription fallback below does not apply to it.
             if (File.Exists(SettingsFileName))
-                ReadApplicationSettingFile(SettingsFileName, "applicationSettings");
+                ReadApplicationSettingFile(SettingsFileName, "applicationSettings", AppSettings.SetValue);
             else
                 GetAppConfigFileSettings(); 
             GetTableStorageSettings();
@@ -25,7 +26,7 @@ namespace ApplicationSettingsManager
         public ApplicationSettings AppSettings = new ApplicationSettings();
         public TableStorageSettings TableSettings = new TableStorageSettings();
  
-        void ReadApplicationSettingFile(string fileName, string xmlElementTag)
+        void ReadApplicationSettingFile(string fileName, string xmlElementTag, Action<string, string> setValue)
         {
             // Any load or parse failure is caught and printed here, so the constructor still
             // completes. Settings assigned before the failure are kept and the rest keep their
@@ -39,8 +40,8 @@ namespace ApplicationSettingsManager
                 {
                     XDocument doc = XDocument.Load(reader);
                     // Only direct children of the root element become settings, and only when the
-                    // root is named applicationSettings. Any other root yields no elements and
-                    // leaves every setting at its default.
+                    // root is named xmlElementTag. Any other root yields no elements and leaves
+                    // every setting at its default.
                     var elements = doc.Elements(xmlElementTag).Select(c => c).Elements().ToArray();
 
                     foreach (XElement element in elements)
@@ -48,7 +49,7 @@ namespace ApplicationSettingsManager
                         Trace.WriteLine(element.Name.ToString());
                         // Element names must match the SetValue cases exactly, including case;
                         // unknown names are ignored and a repeated name keeps its last value.
-                        this.AppSettings.SetValue(element.Name.ToString(), element.Value);
+                        setValue(element.Name.ToString(), element.Value);
                     }
                 }
             }
@@ -89,6 +90,9 @@ namespace ApplicationSettingsManager
 
         private void GetTableStorageSettings()
         {
+            // With no file the built-in table names stay.
+            if (File.Exists(TableStorageSettingsFileName))
+                ReadApplicationSettingFile(TableStorageSettingsFileName, "tableStorageSettings", TableSettings.SetValue);
         }
     }
 }
