@@ -26,8 +26,8 @@ namespace ApplicationSettingsManager
             if (newListObject.IsArray)
             {
                 dynamic trgtElemType = newListObject.GetElementType();
-                // The array is sized from sourceList.Count, so the source must expose Count.
-                dynamic newListTrgtObject = Array.CreateInstance(trgtElemType, sourceList.Count);
+                // The array is sized from the source's ICollection count, which arrays and lists both give.
+                dynamic newListTrgtObject = Array.CreateInstance(trgtElemType, ((System.Collections.ICollection)sourceList).Count);
                 int i = 0;
                 foreach (dynamic obj in sourceList)
                 {

@@ -32,6 +32,7 @@ namespace ApplicationSettingsManager.Tests
     {
         public string RoleName { get; set; }
         public string TableID { get; set; }
+        public Item[] Items { get; set; }
     }
 
     public static class Methods
@@ -77,9 +78,10 @@ namespace ApplicationSettingsManager.Tests
         [Fact]
         public void GetServiceCamelCaseSourcePropertyValuesFindsCamelAndLowerCaseNames()
         {
-            Role role = DynamicObjectMethods.GetServiceCamelCaseSourcePropertyValues(new Role(), new { roleName = "r", tableid = "t" });
+            Role role = DynamicObjectMethods.GetServiceCamelCaseSourcePropertyValues(new Role(), new { roleName = "r", tableid = "t", items = new[] { new Item { Value = "i" } } });
             Assert.Equal("r", role.RoleName);
             Assert.Equal("t", role.TableID);
+            Assert.Equal("i", role.Items[0].Value);
         }
 
         [Fact]
