@@ -51,15 +51,14 @@ namespace ApplicationSettingsManager
         }
 
         /// <summary>
-        /// Only string, int, DateTime and decimal pass through; any other type, like long or bool,
-        /// comes back null, just as DBNull does.
+        /// Returns the column value as it is, or null for DBNull.
         /// </summary>
         public static object GetValueFromColumn(object value)
         {
             if (Convert.IsDBNull(value))
                 return null;
 
-            object retVal = null;
+            object retVal = value;
             if (value is string)
                 retVal = (string)Convert.ToString(value);
             else if (value is int)

@@ -93,7 +93,7 @@ namespace ApplicationSettingsManager.Tests
             table.Rows.Add("a", 2);
             Assert.Equal("a/2/null", DynamicObjectMethods.CallMethod(typeof(Methods), "Join", table.Rows[0]));
             Assert.Null(DynamicObjectMethods.GetValueFromColumn(DBNull.Value));
-            Assert.Null(DynamicObjectMethods.GetValueFromColumn(2L));
+            Assert.Equal(2L, DynamicObjectMethods.GetValueFromColumn(2L));
         }
 
         [Fact]
