@@ -26,8 +26,8 @@ namespace ApplicationSettingsManager {
 						propSet.SetValue(target, SetListObjectValues(propSet, propValue, 1), null);
 					} else if ((prop.PropertyType.IsEnum && propSet.PropertyType == typeof(string))) {
 						propSet.SetValue(target, propValue.ToString(), null);
-					} else if ((prop.PropertyType == typeof(string) && propSet.PropertyType.IsEnum)) {
-						propSet.SetValue(target, Enum.Parse(propSet.PropertyType, propValue), null);
+					} else if (((prop.PropertyType == typeof(string) || prop.PropertyType.IsEnum) && propSet.PropertyType.IsEnum)) {
+						propSet.SetValue(target, Enum.Parse(propSet.PropertyType, propValue.ToString()), null);
 					} else {
 						// Builds a fresh nested object and fills it recursively from the source
 						// value.

@@ -43,10 +43,12 @@ namespace ApplicationSettingsManager {
                         i.SetValue(target, SetListObjectValues(i, sourceValue, 2), null);
                     else {
 
-                        // An enum source is written as its name text only when the target property
-                        // is a string.
+                        // An enum source is written as its name text when the target property is a
+                        // string, and parsed by that name when the target property is an enum.
                         if (sourceProperty.PropertyType.IsEnum && i.PropertyType == typeof(string))
                             i.SetValue(target, sourceValue.ToString(), null);
+                        else if (sourceProperty.PropertyType.IsEnum && i.PropertyType.IsEnum)
+                            i.SetValue(target, Enum.Parse(i.PropertyType, sourceValue.ToString()), null);
                         else {
 
                             // Builds a fresh instance of the target property's type, so any

@@ -37,6 +37,11 @@ namespace ApplicationSettingsManager
                     {
                         property.SetValue(target, sourceValue.ToString(), null);
                     }
+                    // Enumeration to enumeration, by name
+                    else if (sourceType.PropertyType.IsEnum && property.PropertyType.IsEnum)
+                    {
+                        property.SetValue(target, System.Enum.Parse(property.PropertyType, sourceValue.ToString()), null);
+                    }
                     // non-value type
                     else
                     {

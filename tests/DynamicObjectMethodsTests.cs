@@ -17,6 +17,7 @@ namespace ApplicationSettingsManager.Tests
         public Color Kind { get; set; }
         public string Mode { get; set; }
         public string Name { get; set; }
+        public Color Shade { get; set; }
     }
 
     public class Service
@@ -26,6 +27,7 @@ namespace ApplicationSettingsManager.Tests
         public string Kind { get; set; }
         public Color Mode { get; set; }
         public string Name { get; set; }
+        public Color Shade { get; set; }
     }
 
     public class Role
@@ -33,6 +35,7 @@ namespace ApplicationSettingsManager.Tests
         public string RoleName { get; set; }
         public string TableID { get; set; }
         public Item[] Items { get; set; }
+        public Color Shade { get; set; }
     }
 
     public static class Methods
@@ -51,6 +54,7 @@ namespace ApplicationSettingsManager.Tests
                 Items = new List<Item> { new Item { Value = "a" }, new Item { Value = "b" } },
                 Kind = Color.Blue,
                 Mode = "Blue",
+                Shade = Color.Blue,
             };
             var service = (Service)DynamicObjectMethods.SetServiceTargetPropertyValues(new Service { Name = "kept" }, client);
             Assert.Equal("c", service.Child.Value);
@@ -58,6 +62,7 @@ namespace ApplicationSettingsManager.Tests
             Assert.Equal("Blue", service.Kind);
             Assert.Equal(Color.Blue, service.Mode);
             Assert.Equal("kept", service.Name);
+            Assert.Equal(Color.Blue, service.Shade);
         }
 
         [Fact]
@@ -68,20 +73,23 @@ namespace ApplicationSettingsManager.Tests
                 Child = new ServiceChild { Value = "c" },
                 Items = new[] { new Item { Value = "a" }, new Item { Value = "b" } },
                 Mode = Color.Blue,
+                Shade = Color.Blue,
             };
             Client client = DynamicObjectMethods.GetServiceSourcePropertyValues(new Client(), service);
             Assert.Equal("c", client.Child.Value);
             Assert.Equal(new[] { "a", "b" }, client.Items.ConvertAll(i => i.Value));
             Assert.Equal("Blue", client.Mode);
+            Assert.Equal(Color.Blue, client.Shade);
         }
 
         [Fact]
         public void GetServiceCamelCaseSourcePropertyValuesFindsCamelAndLowerCaseNames()
         {
-            Role role = DynamicObjectMethods.GetServiceCamelCaseSourcePropertyValues(new Role(), new { roleName = "r", tableid = "t", items = new[] { new Item { Value = "i" } } });
+            Role role = DynamicObjectMethods.GetServiceCamelCaseSourcePropertyValues(new Role(), new { roleName = "r", tableid = "t", items = new[] { new Item { Value = "i" } }, shade = Color.Blue });
             Assert.Equal("r", role.RoleName);
             Assert.Equal("t", role.TableID);
             Assert.Equal("i", role.Items[0].Value);
+            Assert.Equal(Color.Blue, role.Shade);
         }
 
         [Fact]
