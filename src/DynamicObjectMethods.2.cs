@@ -14,8 +14,8 @@ namespace ApplicationSettingsManager
 
         /// <summary>
         /// Builds a fresh array or list matching trgtPropInfo's type, with one new element per item
-        /// of sourceList. mType 1 fills each element toward the service side; any other value fills
-        /// it from the service side.
+        /// of sourceList. An enum element is parsed from the item's name; otherwise mType 1 fills each
+        /// element toward the service side and any other value fills it from the service side.
         /// </summary>
         public static object SetListObjectValues(PropertyInfo trgtPropInfo, dynamic sourceList, int mType)
         {
@@ -36,7 +36,9 @@ namespace ApplicationSettingsManager
                     // advanced, so trailing slots stay unfilled.
                     if (trgtObject == null)
                         continue;
-                    if (mType == 1)
+                    if (trgtObject is Enum)
+                        trgtObject = Enum.Parse(trgtElemType, obj.ToString());
+                    else if (mType == 1)
                         trgtObject = DynamicObjectMethods.SetServiceTargetPropertyValues(trgtObject, obj);
                     else
                         trgtObject = DynamicObjectMethods.GetServiceSourcePropertyValues(trgtObject, obj);
@@ -59,7 +61,9 @@ namespace ApplicationSettingsManager
                     if (trgtObject == null)
                         continue;
 
-                    if (mType == 1)
+                    if (trgtObject is Enum)
+                        trgtObject = Enum.Parse(trgtListTypeArg, item.ToString());
+                    else if (mType == 1)
                         trgtObject = DynamicObjectMethods.SetServiceTargetPropertyValues(trgtObject, item);
                     else
                         trgtObject = DynamicObjectMethods.GetServiceSourcePropertyValues(trgtObject, item);

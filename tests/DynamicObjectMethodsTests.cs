@@ -18,6 +18,7 @@ namespace ApplicationSettingsManager.Tests
         public string Mode { get; set; }
         public string Name { get; set; }
         public Color Shade { get; set; }
+        public List<Color> Shades { get; set; }
     }
 
     public class Service
@@ -28,6 +29,7 @@ namespace ApplicationSettingsManager.Tests
         public Color Mode { get; set; }
         public string Name { get; set; }
         public Color Shade { get; set; }
+        public Color[] Shades { get; set; }
     }
 
     public class Role
@@ -55,6 +57,7 @@ namespace ApplicationSettingsManager.Tests
                 Kind = Color.Blue,
                 Mode = "Blue",
                 Shade = Color.Blue,
+                Shades = new List<Color> { Color.Blue },
             };
             var service = (Service)DynamicObjectMethods.SetServiceTargetPropertyValues(new Service { Name = "kept" }, client);
             Assert.Equal("c", service.Child.Value);
@@ -63,6 +66,7 @@ namespace ApplicationSettingsManager.Tests
             Assert.Equal(Color.Blue, service.Mode);
             Assert.Equal("kept", service.Name);
             Assert.Equal(Color.Blue, service.Shade);
+            Assert.Equal(new[] { Color.Blue }, service.Shades);
         }
 
         [Fact]
@@ -74,12 +78,14 @@ namespace ApplicationSettingsManager.Tests
                 Items = new[] { new Item { Value = "a" }, new Item { Value = "b" } },
                 Mode = Color.Blue,
                 Shade = Color.Blue,
+                Shades = new[] { Color.Blue },
             };
             Client client = DynamicObjectMethods.GetServiceSourcePropertyValues(new Client(), service);
             Assert.Equal("c", client.Child.Value);
             Assert.Equal(new[] { "a", "b" }, client.Items.ConvertAll(i => i.Value));
             Assert.Equal("Blue", client.Mode);
             Assert.Equal(Color.Blue, client.Shade);
+            Assert.Equal(new[] { Color.Blue }, client.Shades);
         }
 
         [Fact]
