@@ -60,13 +60,13 @@ namespace ApplicationSettingsManager
 
             object retVal = value;
             if (value is string)
-                retVal = (string)Convert.ToString(value);
+                retVal = Convert.ToString(value);
             else if (value is int)
-                retVal = (int)Convert.ToInt32(value);
+                retVal = Convert.ToInt32(value);
             else if (value is DateTime)
-                retVal = (DateTime)Convert.ToDateTime(value);
+                retVal = Convert.ToDateTime(value);
             else if (value is decimal)
-                retVal = (decimal)Convert.ToDecimal(value);
+                retVal = Convert.ToDecimal(value);
 
             return retVal;
         }

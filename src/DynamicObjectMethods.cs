@@ -26,7 +26,6 @@ namespace ApplicationSettingsManager
 			// GetMethod by name alone throws AmbiguousMatchException when the name is overloaded.
 			var m = objectType.GetMethod(methodName);
 			var parameters = new List<object>();
-			m.GetParameters();
 			foreach (var param in m.GetParameters())
 			{
 				var paramName = param.Name;
@@ -45,7 +44,6 @@ namespace ApplicationSettingsManager
 		{
 			var m = objectType.GetMethod(methodName);
 			var parameters = new List<object>();
-			m.GetParameters();
 			foreach (var param in m.GetParameters())
 			{
 				object p = GetObjectPropertyValue(param.Name, sourceParams);

@@ -42,7 +42,7 @@ namespace ApplicationSettingsManager
                     // Only direct children of the root element become settings, and only when the
                     // root is named xmlElementTag. Any other root yields no elements and leaves
                     // every setting at its default.
-                    var elements = doc.Elements(xmlElementTag).Select(c => c).Elements().ToArray();
+                    var elements = doc.Elements(xmlElementTag).Elements().ToArray();
 
                     foreach (XElement element in elements)
                     {
