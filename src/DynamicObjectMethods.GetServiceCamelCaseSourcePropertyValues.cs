@@ -14,15 +14,15 @@ namespace ApplicationSettingsManager {
         /// </summary>
         public static dynamic GetServiceCamelCaseSourcePropertyValues(dynamic target, dynamic source) {
             
-            foreach (var i in target.GetType().GetProperties()) {
+            foreach (var targetProperty in target.GetType().GetProperties()) {
 
-                string currentName = i.Name;
+                string currentName = targetProperty.Name;
                 // Lookup order is camel-cased name, exact name, then all-lowercase name; the first
                 // hit wins.
                 var sourceProperty = source.GetType().GetProperty(MakeCamelCase(currentName));
 
                 if (sourceProperty == null)
-                    sourceProperty = source.GetType().GetProperty(i.Name);
+                    sourceProperty = source.GetType().GetProperty(targetProperty.Name);
 
                 if (sourceProperty == null)
                     sourceProperty = source.GetType().GetProperty(currentName.ToLower());
@@ -35,36 +35,36 @@ namespace ApplicationSettingsManager {
                 if (sourceValue == null)
                     continue;
 
-                if (!IsUserDefinedObject(sourceProperty.PropertyType, i.PropertyType))
-                    i.SetValue(target, sourceValue, null);
+                if (!IsUserDefinedObject(sourceProperty.PropertyType, targetProperty.PropertyType))
+                    targetProperty.SetValue(target, sourceValue, null);
                 else {
 
                     if (sourceProperty.PropertyType.IsArray)
-                        i.SetValue(target, SetListObjectValues(i, sourceValue, 2), null);
+                        targetProperty.SetValue(target, SetListObjectValues(targetProperty, sourceValue, 2), null);
                     else {
 
                         // An enum source is written as its name text when the target property is a
                         // string, and parsed by that name when the target property is an enum.
-                        if (sourceProperty.PropertyType.IsEnum && i.PropertyType == typeof(string))
-                            i.SetValue(target, sourceValue.ToString(), null);
-                        else if (sourceProperty.PropertyType.IsEnum && i.PropertyType.IsEnum)
-                            i.SetValue(target, Enum.Parse(i.PropertyType, sourceValue.ToString()), null);
+                        if (sourceProperty.PropertyType.IsEnum && targetProperty.PropertyType == typeof(string))
+                            targetProperty.SetValue(target, sourceValue.ToString(), null);
+                        else if (sourceProperty.PropertyType.IsEnum && targetProperty.PropertyType.IsEnum)
+                            targetProperty.SetValue(target, Enum.Parse(targetProperty.PropertyType, sourceValue.ToString()), null);
                         else {
 
                             // Builds a fresh instance of the target property's type, so any
                             // existing nested value is replaced, not merged.
-                            var currentValue = i.PropertyType.InvokeMember(
-                                i.Name,
+                            var targetInstance = targetProperty.PropertyType.InvokeMember(
+                                targetProperty.Name,
                                 System.Reflection.BindingFlags.CreateInstance,
                                 null,
                                 null,
                                 null
                             );
 
-                            if (currentValue == null)
+                            if (targetInstance == null)
                                 continue;
 
-                            i.SetValue(target, GetServiceSourcePropertyValues(currentValue, sourceValue), null);
+                            targetProperty.SetValue(target, GetServiceSourcePropertyValues(targetInstance, sourceValue), null);
 
                         }
 

@@ -13,32 +13,32 @@ namespace ApplicationSettingsManager
             // target property are ignored; the same target object is filled in place and returned.
             foreach (var property in target.GetType().GetProperties())
             {
-                dynamic sourceType = source.GetType().GetProperty(property.Name);
+                dynamic sourceProperty = source.GetType().GetProperty(property.Name);
 
                 // source property doesn't exist
-                if (sourceType == null)
+                if (sourceProperty == null)
                     continue;
 
-                dynamic sourceValue = sourceType.GetValue(source, null);
+                dynamic sourceValue = sourceProperty.GetValue(source, null);
                 // source is empty
                 if (sourceValue == null) { continue; }
 
                 // IsUserDefinedObject decides from both property types whether the value needs
                 // conversion; otherwise the source value is assigned as is.
-                if (IsUserDefinedObject(sourceType.PropertyType, property.PropertyType))
+                if (IsUserDefinedObject(sourceProperty.PropertyType, property.PropertyType))
                 {
                     // array
-                    if (sourceType.PropertyType.IsArray)
+                    if (sourceProperty.PropertyType.IsArray)
                     {
                         property.SetValue(target, SetListObjectValues(property, sourceValue, 2), null);
                     }
                     // Enumeration to string
-                    else if (sourceType.PropertyType.IsEnum && property.PropertyType == typeof(string))
+                    else if (sourceProperty.PropertyType.IsEnum && property.PropertyType == typeof(string))
                     {
                         property.SetValue(target, sourceValue.ToString(), null);
                     }
                     // Enumeration to enumeration, by name
-                    else if (sourceType.PropertyType.IsEnum && property.PropertyType.IsEnum)
+                    else if (sourceProperty.PropertyType.IsEnum && property.PropertyType.IsEnum)
                     {
                         property.SetValue(target, System.Enum.Parse(property.PropertyType, sourceValue.ToString()), null);
                     }
