@@ -58,17 +58,7 @@ namespace ApplicationSettingsManager
             if (Convert.IsDBNull(value))
                 return null;
 
-            object retVal = value;
-            if (value is string)
-                retVal = Convert.ToString(value);
-            else if (value is int)
-                retVal = Convert.ToInt32(value);
-            else if (value is DateTime)
-                retVal = Convert.ToDateTime(value);
-            else if (value is decimal)
-                retVal = Convert.ToDecimal(value);
-
-            return retVal;
+            return value;
         }
 
         private static string MakePascalCase(string inStr)
